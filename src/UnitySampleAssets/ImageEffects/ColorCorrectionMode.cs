@@ -1,0 +1,14 @@
+using UnityEngine;
+
+namespace UnitySampleAssets.ImageEffects
+{
+	/// <summary>
+	/// Explicit values pin each mode's integer, so renumbering changes what stored values mean.
+	/// </summary>
+	public enum ColorCorrectionMode
+	{
+		Simple = 0,
+		Advanced = 1
+	}
+	
+}
