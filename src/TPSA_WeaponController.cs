@@ -273,7 +273,7 @@ public class TPSA_WeaponController : MonoBehaviour {
 				}
 
 				// Change crosshair color
-				GUI.color = new Color (GUI.color.r, GUI.color.b, GUI.color.g, 0.5f);
+				GUI.color = new Color (GUI.color.r, GUI.color.g, GUI.color.b, 0.5f);
 
 				// Draw crosshair
 				GUI.DrawTexture (new Rect (Screen.width / 2 - (crosshairCurretSize * 0.5f), Screen.height / 2 - (crosshairCurretSize * 0.5f), crosshairCurretSize, crosshairCurretSize), crosshair, ScaleMode.ScaleToFit, true, 0);

@@ -29,10 +29,10 @@ public class dusmanhealth : MonoBehaviour {
         Bolum5.dead += 1;
         Bolum6.dead += 1;
         Bolum7.dead += 1;
-
+        Bolum8.dead += 1;
         Bolum9.dead += 1;
         Bolum10.dead += 1;
-
+        Bolum11.dead += 1;
         Bolum12.dead += 1;
         Bolum13.dead += 1;
         Bolum14.dead += 1;

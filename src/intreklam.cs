@@ -37,7 +37,7 @@ public class intreklam : MonoBehaviour
         public void onReceiveAd ()
         {
             Debug.Log ("Ad received");
-            StartAppWrapper.showAd ();
+            StartAppWrapper.showAd (adDisplayListener);
         }
 
         public void onFailedToReceiveAd ()

@@ -167,7 +167,7 @@ dilkontrol = PlayerPrefs.GetInt("DilKontol");
 				// The saved total comes from the last value FixedUpdate read, not from
 				// oyunicipara.
 				PlayerPrefs.SetInt("Para", para - 100);
-			iyimikotumutext.text = string.Empty + LanguageManager.Instance.GetTextValue(iyiKey);            
+			iyimikotumutext.text = string.Empty + LanguageManager.Instance.GetTextValue(kotuKey);            
 			 iTween.ValueTo(gameObject,iTween.Hash("from",oyunicipara, "to", oyunicipara-100, "time", 0.6,"onUpdate","UpdateScoreDisplay"));
 			paraalmagorsel.SetActive(true);	
 		//scale	
@@ -184,7 +184,7 @@ dilkontrol = PlayerPrefs.GetInt("DilKontol");
 			audio.PlayOneShot(paraal, 0.7F);
 			oyunicipara +=100;
 				PlayerPrefs.SetInt("Para", para + 100);
-			iyimikotumutext.text = string.Empty + LanguageManager.Instance.GetTextValue(kotuKey);
+			iyimikotumutext.text = string.Empty + LanguageManager.Instance.GetTextValue(iyiKey);
 			paraalmagorsel.SetActive(true);			
 			Invoke ("paraaldiktansonrasi", 3f);
 			 // Stops tweens still running on this object before a new counter tween starts.

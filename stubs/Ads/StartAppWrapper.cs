@@ -38,9 +38,10 @@ namespace StartApp
 			listener.onReceiveAd ();
 		}
 
-		public static void showAd ()
+		public static void showAd (AdDisplayListener listener = null)
 		{
 			Debug.Log ("StartApp: show ad");
+			listener?.adDisplayed ();
 		}
 	}
 }
