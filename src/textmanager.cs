@@ -64,6 +64,7 @@ public class textmanager : MonoBehaviour {
 	// GetInt returns 0 when the key is missing, and 0 matches none of the saved-choice branches
 	// below.
 	dilsecimi = PlayerPrefs.GetInt("DilSecimi");
+	dilkontrol = PlayerPrefs.GetInt("DilKontol");
 	// With 0 the device language is used; any other value uses the saved choice from 1 to 12. A
 	// language that matches nothing leaves LanguageManager as it is.
 	if(dilkontrol == 0){

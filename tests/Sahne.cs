@@ -3,6 +3,7 @@
 using System;
 using System.IO;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
@@ -25,6 +26,15 @@ static class Sahne
 	public static T Ekle<T> (string name) where T : Component
 	{
 		return new GameObject (name).AddComponent<T> ();
+	}
+
+	// A new label for each of the script's Text fields, as the scene wires them.
+	public static T Etiketle<T> (T script) where T : Component
+	{
+		foreach (var field in typeof (T).GetFields ())
+			if (field.FieldType == typeof (Text))
+				field.SetValue (script, new GameObject (field.Name).AddComponent<Text> ());
+		return script;
 	}
 
 	// What the scripts and stand-ins log while the action runs.

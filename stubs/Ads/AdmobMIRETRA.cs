@@ -1,6 +1,7 @@
 // Stand-in for the AdMob banner and interstitial components: no ad is served; each call logs what
 // it was asked to do. _get gives the component in the scene, or null when there is none.
 using System;
+using System.Linq;
 using UnityEngine;
 
 public class AdmobMIRETRA : MonoBehaviour
@@ -41,7 +42,7 @@ public class AdmobMIRETRA : MonoBehaviour
 
 	public void setRules (Rules[] rules, int count)
 	{
-		Debug.Log ("AdMob: banner rules " + string.Join (", ", rules, 0, count));
+		Debug.Log ("AdMob: banner rules " + string.Join (", ", rules.Take (count)));
 	}
 }
 
