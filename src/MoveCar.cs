@@ -7,14 +7,14 @@ public class MoveCar : MonoBehaviour {
     public int arabacan = 3;
     public float hiz = 8f;
 
-	// Update is called once per frame
-	void Update () {
+    // Update is called once per frame
+    void Update () {
         // Stands while an arabadurdurma zone holds the shared flag.
         if (!arabadurdurma.dur)
         {
             transform.Translate(0, 0, hiz * Time.deltaTime);
         }
-	}
+    }
     public void olum()
     {
         Destroy(gameObject);
