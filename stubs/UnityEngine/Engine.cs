@@ -61,7 +61,7 @@ namespace UnityEngine
 			return objects.ToArray ().SelectMany (o => o.GetComponents<MonoBehaviour> ()).ToArray ();
 		}
 
-		static T[] Live<T> () where T : Component
+		internal static T[] Live<T> () where T : Component
 		{
 			return objects.Where (o => o.activeInHierarchy).SelectMany (o => o.GetComponents<T> ()).ToArray ();
 		}
@@ -87,7 +87,7 @@ namespace UnityEngine
 		// contact. Both objects are told.
 		static void Contacts ()
 		{
-			Collider[] colliders = Live<Collider> ().Where (c => c.enabled).ToArray ();
+			Collider[] colliders = Colliders ();
 			HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)> ();
 			for (int i = 0; i < colliders.Length; i++)
 				for (int j = i + 1; j < colliders.Length; j++)
@@ -108,6 +108,12 @@ namespace UnityEngine
 				if (!now.Contains ((a, b)) && (a.isTrigger || b.isTrigger) && Touchable (a) && Touchable (b))
 					Tell (a, b, "OnTriggerExit");
 			touching = now;
+		}
+
+		// The enabled colliders of active objects.
+		internal static Collider[] Colliders ()
+		{
+			return Live<Collider> ().Where (Touchable).ToArray ();
 		}
 
 		static bool Touchable (Collider collider)

@@ -121,22 +121,20 @@ namespace UnityEngine
 		{
 			hitInfo = new RaycastHit ();
 			bool found = false;
-			foreach (GameObject go in Engine.objects.ToArray ()) {
-				if (!go.activeInHierarchy || (layerMask & (1 << go.layer)) == 0)
+			foreach (Collider collider in Engine.Colliders ()) {
+				if ((layerMask & (1 << collider.gameObject.layer)) == 0)
 					continue;
-				foreach (Collider collider in go.GetComponents<Collider> ()) {
-					Vector3 toOrigin = ray.origin - go.transform.position;
-					float b = Vector3.Dot (toOrigin, ray.direction);
-					float c = Vector3.Dot (toOrigin, toOrigin) - collider.Radius * collider.Radius;
-					if (!collider.enabled || c <= 0 || b * b - c < 0)
-						continue;
-					float distance = -b - (float)System.Math.Sqrt (b * b - c);
-					if (distance < 0 || distance > maxDistance || (found && distance >= hitInfo.distance))
-						continue;
-					Vector3 point = ray.origin + ray.direction * distance;
-					hitInfo = new RaycastHit { collider = collider, point = point, normal = (point - go.transform.position).normalized, distance = distance };
-					found = true;
-				}
+				Vector3 toOrigin = ray.origin - collider.transform.position;
+				float b = Vector3.Dot (toOrigin, ray.direction);
+				float c = Vector3.Dot (toOrigin, toOrigin) - collider.Radius * collider.Radius;
+				if (c <= 0 || b * b - c < 0)
+					continue;
+				float distance = -b - (float)System.Math.Sqrt (b * b - c);
+				if (distance < 0 || distance > maxDistance || (found && distance >= hitInfo.distance))
+					continue;
+				Vector3 point = ray.origin + ray.direction * distance;
+				hitInfo = new RaycastHit { collider = collider, point = point, normal = (point - collider.transform.position).normalized, distance = distance };
+				found = true;
 			}
 			return found;
 		}
@@ -146,8 +144,7 @@ namespace UnityEngine
 	{
 		public float fieldOfView = 60f;
 
-		public static Camera main => Engine.objects.Where (o => o.activeInHierarchy && o.tag == "MainCamera")
-			.SelectMany (o => o.GetComponents<Camera> ()).FirstOrDefault (c => c.enabled);
+		public static Camera main => Engine.Live<Camera> ().FirstOrDefault (c => c.enabled && c.tag == "MainCamera");
 
 		// From the camera's position through the view at that point (0..1 across the screen).
 		public Ray ViewportPointToRay (Vector3 position)
