@@ -169,7 +169,7 @@ dilkontrol = PlayerPrefs.GetInt("DilKontol");
 				// oyunicipara.
 				PlayerPrefs.SetInt("Para", para - 100);
 			iyimikotumutext.text = string.Empty + LanguageManager.Instance.GetTextValue(kotuKey);            
-			 iTween.ValueTo(gameObject,iTween.Hash("from",oyunicipara, "to", oyunicipara-100, "time", 0.6,"onUpdate","UpdateScoreDisplay"));
+			 iTween.ValueTo(gameObject,iTween.Hash("from",oyunicipara+100, "to", oyunicipara, "time", 0.6,"onUpdate","UpdateScoreDisplay"));
 			paraalmagorsel.SetActive(true);	
 		//scale	
     iTween.ScaleFrom(bgtext,new Vector3 (1.5f,initialScale.y,1.5f ), 0.5f);
@@ -190,7 +190,7 @@ dilkontrol = PlayerPrefs.GetInt("DilKontol");
 			Invoke ("paraaldiktansonrasi", 3f);
 			 // Stops tweens still running on this object before a new counter tween starts.
 			 iTween.Stop(gameObject);
-			    iTween.ValueTo(gameObject,iTween.Hash("from",oyunicipara, "to", oyunicipara + 100, "time", 0.6,"onUpdate","UpdateScoreDisplay"));
+			    iTween.ValueTo(gameObject,iTween.Hash("from",oyunicipara - 100, "to", oyunicipara, "time", 0.6,"onUpdate","UpdateScoreDisplay"));
 				 iTween.ScaleFrom(bgtext,new Vector3 (1.5f,initialScale.y,1.5f ), 0.5f);
 
 		}	

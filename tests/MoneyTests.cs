@@ -61,7 +61,11 @@ public class MoneyTests
 			Assert.True (seviye.paraalmagorsel.activeSelf);
 			Assert.Equal (1.5f, seviye.bgtext.transform.localScale.x);
 			Assert.NotNull (seviye.GetComponent<iTween> ());
-			Sahne.Kare (1, 2.9f);
+			// The counter runs from the old total to the new one over 0.6 s.
+			Sahne.Kare (15);
+			Assert.Equal ((fark / 2).ToString (), seviye.oyuniciparatext.text);
+			Sahne.Kare (1, 2.6f);
+			Assert.Equal (fark.ToString (), seviye.oyuniciparatext.text);
 			Assert.True (seviye.paraalmagorsel.activeSelf);
 			Sahne.Kare (1, 0.2f);
 			Assert.Equal ("", seviye.iyimikotumutext.text);
