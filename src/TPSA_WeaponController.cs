@@ -177,6 +177,7 @@ public class TPSA_WeaponController : MonoBehaviour {
 				crossac = true;
 				ActivateScope = true;
 			} else {
+				ActivateScope = false;
 				// If use scope is not active and camera is using some fov
 				if (PController.PCamera.CameraObject.fieldOfView != fieldOfViewOriginal) {
 					PController.PCamera.CameraObject.fieldOfView = fieldOfViewOriginal;

@@ -36,8 +36,7 @@ public class TextManagerMenu : MonoBehaviour
 
 	/// <summary>
 	/// 0 means follow the device language, and any other value means use the saved index.
-	/// FixedUpdate reloads this from the "DilKontol" key, but Start tests whatever value the field
-	/// already holds.
+	/// Start and FixedUpdate read this from the "DilKontol" key.
 	/// </summary>
 	public int dilkontrol;
 	/// <summary>
@@ -86,6 +85,7 @@ public class TextManagerMenu : MonoBehaviour
 		// matched, not ChineseSimplified or ChineseTraditional.
 		dil = Application.systemLanguage.ToString();
 		dilsecimi = PlayerPrefs.GetInt("DilSecimi");
+		dilkontrol = PlayerPrefs.GetInt("DilKontol");
 
 
 		if (dilkontrol == 0)

@@ -24,10 +24,10 @@ public class intreklam : MonoBehaviour
 
     public void VideoIzle ()
     {
-        StartAppWrapper.showAd ();
-        // 2000 coins are added when showAd is called, whatever the ad's callbacks report. A Para
-        // change made since the last FixedUpdate is overwritten.
-        PlayerPrefs.SetInt ("Para", para + 2000);
+        // 2000 coins are added only when showAd reports that an ad was shown. A Para change made
+        // since the last FixedUpdate is overwritten.
+        if (StartAppWrapper.showAd ())
+            PlayerPrefs.SetInt ("Para", para + 2000);
     }
 
     public class AdEventListenerImplementation : StartAppWrapper.AdEventListener

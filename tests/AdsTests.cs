@@ -53,6 +53,22 @@ StartApp: show ad
 	}
 
 	[Fact]
+	public void TheVideoPaysNothingWhenNoAdCame ()
+	{
+		Sahne.Yukle ("Menu");
+		intreklam video = Sahne.Ekle<intreklam> ("intreklam");
+		PlayerPrefs.SetInt ("Para", 500);
+		StartApp.StartAppWrapper.noFill = true;
+		try {
+			Assert.Equal ("StartApp: init\nStartApp: load ad AUTOMATIC\nAd failed to receive\n", Sahne.Log (() => Sahne.Kare ()));
+		} finally {
+			StartApp.StartAppWrapper.noFill = false;
+		}
+		video.VideoIzle ();
+		Assert.Equal (500, PlayerPrefs.GetInt ("Para"));
+	}
+
+	[Fact]
 	public void WithoutABannerTheButtonsDoNothingAndAnInterstitialMadeAfterStartShowsNoToast ()
 	{
 		Sahne.Yukle ("Menu");

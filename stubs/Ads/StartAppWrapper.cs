@@ -1,5 +1,5 @@
-// Stand-in for the StartApp ad SDK: no ad is served; the ad "arrives" at once and each call logs
-// what it was asked to do.
+// Stand-in for the StartApp ad SDK: no ad is served; the ad "arrives" at once, or fails when a test
+// sets noFill, and each call logs what it was asked to do.
 using UnityEngine;
 
 namespace StartApp
@@ -32,16 +32,28 @@ namespace StartApp
 			Debug.Log ("StartApp: init");
 		}
 
+		// Set by a test: the ad server has no ad to give.
+		public static bool noFill;
+		static bool loaded;
+
 		public static void loadAd (AdMode mode, AdEventListener listener)
 		{
 			Debug.Log ("StartApp: load ad " + mode);
-			listener.onReceiveAd ();
+			loaded = !noFill;
+			if (loaded)
+				listener.onReceiveAd ();
+			else
+				listener.onFailedToReceiveAd ();
 		}
 
-		public static void showAd (AdDisplayListener listener = null)
+		// True when a loaded ad was shown.
+		public static bool showAd (AdDisplayListener listener = null)
 		{
+			if (!loaded)
+				return false;
 			Debug.Log ("StartApp: show ad");
 			listener?.adDisplayed ();
+			return true;
 		}
 	}
 }

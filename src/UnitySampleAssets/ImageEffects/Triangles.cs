@@ -8,6 +8,7 @@ namespace UnitySampleAssets.ImageEffects{
 public class Triangles : MonoBehaviour
 {
     static int currentTris = 0;
+    static int currentWidth = 0;
 
     private static Mesh[] meshes = null;
 
@@ -45,16 +46,17 @@ public class Triangles : MonoBehaviour
 
     private static Mesh[] GetMeshes(int totalWidth, int totalHeight)
     {
-        // Reuse depends only on width*height, so 100x200 and 200x100 get the same meshes. An empty
-        // array counts as valid.
-        if (HasMeshes() && currentTris == (totalWidth * totalHeight))
+        // Reuse needs the same width and width*height. An empty array counts as valid.
+        if (HasMeshes() && currentTris == (totalWidth * totalHeight) && currentWidth == totalWidth)
             return meshes;
+        Cleanup();
 
         // 21666 triangles is 64998 vertices, which stays under the 65535 limit of 16-bit mesh
         // indices.
         int maxTrisInMesh = 65000 / 3;
         var tris = totalWidth * totalHeight;
         currentTris = tris;
+        currentWidth = totalWidth;
         // Example: a 200x150 grid is 30000 triangles, so ceil(30000/21666) gives 2 meshes holding
         // 21666 and 8334 triangles.
         var meshCount = Mathf.CeilToInt(1.0f * tris / (1.0f * maxTrisInMesh));
